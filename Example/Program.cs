@@ -23,7 +23,7 @@ public static class Program {
 			PlayerPrefs.SetInt ("CameFromGamePlayJellyHeap", 1);
 			Load (1);
 		} else if (buttons.Contains (line))
-			typeof (VolumeManager).GetMethod (line).Invoke (menu, null);
+			menu.GetType ().GetMethod (line).Invoke (menu, null);
 		else if (line != "")
 			return "unknown: " + line;
 		Application.Frame ();
