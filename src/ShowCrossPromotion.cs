@@ -3,7 +3,7 @@ using Heyzap;
 
 public class ShowCrossPromotion : MonoBehaviour {
 
-	bool temp;
+	bool adShown;
 	// Use this for initialization
 	void Start () {
 		HeyzapAds.Start ("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
@@ -18,10 +18,10 @@ public class ShowCrossPromotion : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("NOADSJellyHeap") == 1) {
 		} else {
 		
-		// temp allows only one ad while this component lives.
-		if(HZInterstitialAd.IsAvailable() && temp==false && PlayerPrefs.GetInt("CameFromGamePlayJellyHeap")==1){
+		// adShown allows only one ad while this component lives.
+		if(HZInterstitialAd.IsAvailable() && adShown==false && PlayerPrefs.GetInt("CameFromGamePlayJellyHeap")==1){
 			PlayerPrefs.SetInt("CameFromGamePlayJellyHeap",0);
-			temp=true;
+			adShown=true;
 			HZInterstitialAd.Show();
 
 		}
